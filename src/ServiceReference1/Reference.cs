@@ -571,4 +571,42 @@ namespace FineOCR.ServiceReference1 {
             }
         }
     }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="ServiceReference1.IAutoOCRService2")]
+    public interface IAutoOCRService2 {
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAutoOCRService2/UploadJobEx", ReplyAction="http://tempuri.org/IAutoOCRService2/UploadJobExResponse")]
+        FineOCR.ServiceReference1.JobResult UploadJobEx(string extension, string profile, int maxPages, byte[] content);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAutoOCRService2/GetStatus", ReplyAction="http://tempuri.org/IAutoOCRService2/GetStatusResponse")]
+        int GetStatus(string jobGuid);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IAutoOCRService2/DownloadResult", ReplyAction="http://tempuri.org/IAutoOCRService2/DownloadResultResponse")]
+        byte[] DownloadResult(string jobGuid, int page, bool fullDocument);
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public interface IAutoOCRService2Channel : FineOCR.ServiceReference1.IAutoOCRService2, System.ServiceModel.IClientChannel {
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public partial class AutoOCRService2Client : System.ServiceModel.ClientBase<FineOCR.ServiceReference1.IAutoOCRService2>, FineOCR.ServiceReference1.IAutoOCRService2 {
+        
+        public AutoOCRService2Client() {
+        }
+        
+        public FineOCR.ServiceReference1.JobResult UploadJobEx(string extension, string profile, int maxPages, byte[] content) {
+            return base.Channel.UploadJobEx(extension, profile, maxPages, content);
+        }
+        
+        public int GetStatus(string jobGuid) {
+            return base.Channel.GetStatus(jobGuid);
+        }
+        
+        public byte[] DownloadResult(string jobGuid, int page, bool fullDocument) {
+            return base.Channel.DownloadResult(jobGuid, page, fullDocument);
+        }
+    }
 }
