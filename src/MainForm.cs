@@ -38,12 +38,18 @@ namespace FineOCR
             labelErrors.Text = "Errors: " + jobManager.Errors();
         }
 
+        /// <summary>
+        /// Opens the log in the system's viewer; Mono cannot open a document by itself, so on Unix
+        /// xdg-open does it.
+        /// </summary>
         private void buttonOpenLog_Click(object sender, EventArgs e)
         {
             jobManager.ClearErrors();
+            string path = jobManager.GetLogFilePath();
             try
             {
-                Process.Start(jobManager.GetLogFilePath());
+                if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + path + "\"");
+                else Process.Start(path);
             }
             catch { }
         }
