@@ -27,6 +27,7 @@ namespace FineOCR.Tests
             ServiceHost host = new ServiceHost(service);
             host.AddServiceEndpoint(typeof(IAutoOCRService2), new BasicHttpBinding(), Program.GetService().Endpoint.Address.Uri);
             host.Open();
+            // A first call, so that the tests' own calls are not slowed by it.
             Program.GetService().GetStatus("");
         }
 
@@ -74,11 +75,9 @@ namespace FineOCR.Tests
             File.WriteAllLines(jobsFile, new[] { new Job { JobID = "saved", LocalFile = "/scans/saved.tif" }.ToLine() });
 
             JobManager manager = new JobManager();
-            string pdf = Path.Combine(output, "saved.pdf");
-            WaitFor(() => File.Exists(pdf));
+            WaitFor(() => manager.JobsCount() == 0);
 
-            Assert.Equal("PDF saved", File.ReadAllText(pdf));
-            Assert.Equal(0, manager.JobsCount());
+            Assert.Equal("PDF saved", File.ReadAllText(Path.Combine(output, "saved.pdf")));
         }
 
         [Fact]
@@ -168,13 +167,14 @@ namespace FineOCR.Tests
         public void Statuses_ErrorIsCountedAbortedIsDroppedPendingIsKept()
         {
             string error = NewFile("error.tif", "6");
-            JobManager manager = Upload(false, error, NewFile("aborted.tif", "5"), NewFile("waiting.tif", "0"));
+            string aborted = NewFile("aborted.tif", "5");
+            JobManager manager = Upload(false, error, aborted, NewFile("waiting.tif", "0"));
             manager.CheckJobs();
 
             Assert.Equal(1, manager.Errors());
             Assert.Contains("Error processing file: " + error + "\r\nOCR Error", ReadLog(manager));
             Assert.Equal(2, manager.JobsCount());
-            Assert.False(manager.CheckFileExists(NewFile("aborted.tif", "5")));
+            Assert.False(manager.CheckFileExists(aborted));
         }
 
         [Fact]
