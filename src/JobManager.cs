@@ -341,14 +341,14 @@ namespace FineOCR
                         IncrementErrors();
                         WriteLog("Error processing file: {0}\r\n{1}", job.LocalFile, "OCR Error");
                         WriteLog("");
-                        return false;
+                        return true;
                     }
                     else if (status == 7) //JobStatus.Expired
                     {
                         IncrementErrors();
                         WriteLog("Error processing file: {0}\r\n{1}", job.LocalFile, "Job expired");
                         WriteLog("");
-                        return false;
+                        return true;
                     }
 
                     //JobStatus.Aborted | JobStatus.Canceled

@@ -132,6 +132,7 @@ namespace FineOCR.Tests
 
             Assert.Equal(1, manager.Errors());
             Assert.Contains("Error processing file: " + file + "\r\nJob expired", ReadLog(manager));
+            Assert.Equal(0, manager.JobsCount());
             manager.ClearErrors();
             Assert.Equal(0, manager.Errors());
             manager.ClearLog();
@@ -164,16 +165,18 @@ namespace FineOCR.Tests
         }
 
         [Fact]
-        public void Statuses_ErrorIsCountedAbortedIsDroppedPendingIsKept()
+        public void Statuses_ErrorIsCountedOnceAndDroppedAbortedIsDroppedPendingIsKept()
         {
             string error = NewFile("error.tif", "6");
             string aborted = NewFile("aborted.tif", "5");
             JobManager manager = Upload(false, error, aborted, NewFile("waiting.tif", "0"));
             manager.CheckJobs();
+            manager.CheckJobs();
 
             Assert.Equal(1, manager.Errors());
             Assert.Contains("Error processing file: " + error + "\r\nOCR Error", ReadLog(manager));
-            Assert.Equal(2, manager.JobsCount());
+            Assert.Equal(1, manager.JobsCount());
+            Assert.False(manager.CheckFileExists(error));
             Assert.False(manager.CheckFileExists(aborted));
         }
 
