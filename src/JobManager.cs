@@ -173,6 +173,7 @@ namespace FineOCR
         /// <summary>
         /// One line per job via ToLine, read back by LoadJobs; write failures are ignored.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void SaveJobs()
         {
             try
