@@ -106,7 +106,7 @@ namespace FineOCR
                 }
                 else
                 {
-                    text = text + "\r\n"; ;
+                    text = text + "\r\n";
                 }
                 File.AppendAllText(GetLogFilePath(), text);
             }
@@ -269,7 +269,7 @@ namespace FineOCR
                 {
                     if (localFile) NETCommon.Shell.FileName.SafeDeleteFile(filePath);
                 }
-                catch { };
+                catch { }
                 try
                 {
                     lock (this)
@@ -277,7 +277,7 @@ namespace FineOCR
                         added.Remove(filePath.ToLower());
                     }
                 }
-                catch { };
+                catch { }
             }
         }
 
