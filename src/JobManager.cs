@@ -152,10 +152,9 @@ namespace FineOCR
                 string path = GetJobsFilePath();
                 if (NETCommon.Shell.FileName.SafeFileExists(path))
                 {
-                    Job job;
                     foreach (string line in File.ReadAllLines(path))
                     {
-                        job = new Job();
+                        Job job = new Job();
                         job.FromLine(line);
                         if (job.IsValid)
                         {
@@ -369,11 +368,9 @@ namespace FineOCR
             try
             {
                 if (added.ContainsKey(filePath.ToLower())) return true;
-                string s;
                 foreach (Job job in jobs)
                 {
-                    s = job.LocalFile.ToLower();
-                    if (s == filePath.ToLower()) return true;
+                    if (job.LocalFile.ToLower() == filePath.ToLower()) return true;
                 }
                 return false;
             }
